@@ -30,6 +30,21 @@ namespace CWS
         public static frmDownLoad frm_DownLoad;
         #endregion
 
+        #region URL与文件状态值  数据库中保存的状态
+        public const int URL_IS_NOT_PARSER = (int)urlStatus.wait;    //等待解析
+        public const int URL_IS_PARSER = (int)urlStatus.start;    //正在解析
+        public const int URL_IS_FINISH = (int)urlStatus.end;    //已下载
+        public const int URL_IS_IGNORE = (int)urlStatus.fail;    //失败次数过多，放弃
+        public const int URL_IS_OUT_PATH = (int)urlStatus.invalid_pathdeap;    //超过目录深度
+        public const int URL_IS_OUT_SIZE = (int)urlStatus.invalid_filesize;    //超过文件大小
+
+        public const int NOT_UPDATED = (int)fileStatus.wait;    //等待更新
+        public const int UPDATING = (int)fileStatus.start;    //正在更新
+        public const int UPDATED = (int)fileStatus.end;    //已更新
+        public const int FAILED_UPDATE = (int)fileStatus.fail;    //更新失败
+        public const int INVALID_FILE = (int)fileStatus.invalid_downfail;    //文件未下载，无法更新
+        #endregion
+
         #region 运行参数配置
 
         public static int failureLimit = 3;    //下载失败的最大次数
@@ -238,7 +253,7 @@ namespace CWS
         /// </summary>
         public static Boolean saveProjXML()
         {
-            Boolean rt = true;
+            Boolean rt = false;
             
             try
             {
@@ -282,8 +297,6 @@ namespace CWS
                 xw.Flush();
                 xw.Close();
                 
-                // rt starts as true and the catch does not change it, so this method returns true
-                // even when writing fails.
                 rt = true;
             }catch{}
 

@@ -96,6 +96,22 @@ namespace CWS
             threadVessel = t;
         }
 
+        /// <summary>
+        /// 解析线程入口：从数据库逐个取出待解析的URL，下载成功后进行分析与保存。
+        /// </summary>
+        public void threadProc()
+        {
+            string url = "";
+            cwsHttp httpReturn = new cwsHttp();
+            while (dbAcc.getNextURL(ref url))
+            {
+                if (httpReturn.webView(url))
+                {
+                    doParser(httpReturn);
+                }
+            }
+        }
+
         #region "分析"
 
         private void saveRedirectHtml(cwsHttp httpReturn)

@@ -180,7 +180,7 @@ namespace CWS
                 return;
             
             // The parser is given the calling (crawl) thread.
-            parser aParsrer = new parser(Thread.CurrentThread);
+            parserHtml aParsrer = new parserHtml(Thread.CurrentThread);
             parserArray[threadIdx] =
                 new Thread(aParsrer.threadProc);
 
