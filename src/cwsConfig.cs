@@ -100,13 +100,14 @@ namespace CWS
             if (dbName.Equals(""))
             {
                 string fDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-                // The current time in the name gives each run its own database copy. Spaces and
-                // colons are removed because colons are invalid in Windows file names; any other
-                // separators depend on the culture's date format.
+                // The current time in the name gives each run its own database copy. Spaces,
+                // colons and the date separator '/' are removed, because colons are invalid in
+                // Windows file names and '/' would make the name a path into missing folders.
                 string fName = "#cws" + DateTime.Now.ToString() + ".mdb";
 
                 fName = fName.Replace(" ", "");
                 fName = fName.Replace(":", "");
+                fName = fName.Replace("/", "");
 
                 try
                 {

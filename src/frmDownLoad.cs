@@ -79,6 +79,8 @@ namespace CWS
             // find every URL finished and end at once.
             dbAcc.addNew(cwsConfig.startURL, "");
 
+            // 线程数可能在创建本窗体之后才设置（运行参数或载入的项目），按当前设置重新生成线程数组。
+            myPasserVessel.reInitThreadArray("parserArray,updatefileArray");
             pV.Start();
         }
 
@@ -259,6 +261,8 @@ namespace CWS
                 // it while paused.
                 frm_Running.reloadPane(ref mainPanel, panelPoint, panelSize);
                 cwsConfig.runState = cwsRunState.run;
+                // 暂停时可能更改了运行参数中的线程数。
+                myPasserVessel.reInitThreadArray("parserArray,updatefileArray");
                 // runState must be run before resuming, or the crawl loop's condition would fail
                 // at once and end the download.
                 pV.Resume();
