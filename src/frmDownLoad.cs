@@ -25,6 +25,8 @@ namespace CWS
             // them.
             pV = new Thread(myPasserVessel.threadProc);
             pV.Name = "pool_parserThreads";
+            // 后台线程：关闭窗体结束程序时，下载与更新线程随之结束。
+            pV.IsBackground = true;
         }
 
         private void btnPauseContinue_Click(object sender, EventArgs e)

@@ -109,6 +109,7 @@ namespace CWS
                 updateFiles uf = new updateFiles();
                 updatefileArray[i] = new Thread(uf.procUpdate);
                 updatefileArray[i].Name = "updatefileThread__" + i.ToString();
+                updatefileArray[i].IsBackground = true;
                 updatefileArray[i].Start();
             }
         }
@@ -120,6 +121,7 @@ namespace CWS
                 updateFiles uf = new updateFiles();
                 updatefileArray[0] = new Thread(uf.procUpdate);
                 updatefileArray[0].Name = "updatefileThread__0";
+                updatefileArray[0].IsBackground = true;
                 updatefileArray[0].Start();
             }
         }
@@ -185,6 +187,7 @@ namespace CWS
                 new Thread(aParsrer.threadProc);
 
             parserArray[threadIdx].Name = "parserThread__" + threadIdx.ToString();
+            parserArray[threadIdx].IsBackground = true;
             parserArray[threadIdx].Start();
         }
 
