@@ -217,9 +217,10 @@ namespace CWS
 
         private void 退出程序ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Exiting from the tray menu reuses the close handler, so runState is set to end in
-            // the same way.
-            frmDownLoad_FormClosed(null, null);
+            // Exiting from the tray menu closes the form, so the close handler sets runState to
+            // end in the same way. Calling the handler directly leaves the hidden form open, and
+            // Mono then hangs at shutdown.
+            this.Close();
         }
 
         private void 运行信息ToolStripMenuItem_Click(object sender, EventArgs e)
