@@ -25,7 +25,7 @@ namespace CWS
             // them.
             pV = new Thread(myPasserVessel.threadProc);
             pV.Name = "pool_parserThreads";
-            // 后台线程：关闭窗体结束程序时，下载与更新线程随之结束。
+            // Background threads end with the program when the form is closed.
             pV.IsBackground = true;
         }
 
@@ -81,7 +81,8 @@ namespace CWS
             // find every URL finished and end at once.
             dbAcc.addNew(cwsConfig.startURL, "");
 
-            // 线程数可能在创建本窗体之后才设置（运行参数或载入的项目），按当前设置重新生成线程数组。
+            // The thread counts may have been set after this form was built (run parameters or a
+            // loaded project), so the arrays are rebuilt from the current settings.
             myPasserVessel.reInitThreadArray("parserArray,updatefileArray");
             pV.Start();
         }
@@ -264,7 +265,7 @@ namespace CWS
                 // it while paused.
                 frm_Running.reloadPane(ref mainPanel, panelPoint, panelSize);
                 cwsConfig.runState = cwsRunState.run;
-                // 暂停时可能更改了运行参数中的线程数。
+                // The thread counts may have been changed in the run parameters while paused.
                 myPasserVessel.reInitThreadArray("parserArray,updatefileArray");
                 // runState must be run before resuming, or the crawl loop's condition would fail
                 // at once and end the download.
