@@ -56,6 +56,31 @@ namespace CWS.Tests
         }
 
         [Fact]
+        public void runParametersPaneStoresEachStep()
+        {
+            frmDownLoad downLoadForm = new frmDownLoad();
+            frmMain mainForm = new frmMain(ref downLoadForm);
+            mainForm.Show();
+            try
+            {
+                mainForm.MainMenuStrip.Items[2].PerformClick();
+                ((NumericUpDown)testSupport.find(mainForm, "nudParserThread")).Value = 5;
+                ((NumericUpDown)testSupport.find(mainForm, "nudParserTime")).Value = 2;
+                ((Button)testSupport.find(mainForm, "btnNext1")).PerformClick();
+                ((NumericUpDown)testSupport.find(mainForm, "nudFileThread")).Value = 4;
+                ((Button)testSupport.find(mainForm, "btnNext2")).PerformClick();
+                Assert.Equal(5, cwsConfig.threadNum);
+                Assert.Equal(new System.TimeSpan(0, 2, 0), cwsConfig.waitTime);
+                Assert.Equal(4, cwsConfig.fileupdateThreadNum);
+                Assert.NotEmpty(mainForm.Controls.Find("cbFileCount", true));
+            }
+            finally
+            {
+                mainForm.Dispose();
+            }
+        }
+
+        [Fact]
         public void projectSavedThenLoadedInLoadPaneShowsSummary()
         {
             testSupport.freshRun("http://host/site/index.htm");
