@@ -93,8 +93,9 @@ namespace CWS
 
         private void btnViewFiles_Click(object sender, EventArgs e)
         {
-            // Opens Explorer on the local folder where downloaded files are stored.
-            System.Diagnostics.Process.Start("Explorer.exe", cwsConfig.rootNav);
+            // Opens Explorer on the local folder where downloaded files are stored. The folder goes in
+            // double quotes without its trailing '\', which Mono would read as an unfinished escape.
+            System.Diagnostics.Process.Start("Explorer.exe", "\"" + cwsConfig.rootNav.TrimEnd('\\') + "\"");
         }
 
         private void btnViewWeb_Click(object sender, EventArgs e)
