@@ -78,7 +78,9 @@ namespace CWS
                 }
 
                 status = (HttpStatusCode)(HttpWResp.StatusCode);
-                content_type = HttpWResp.ContentType;
+                // Only the media type is kept: "text/html; charset=utf-8" becomes "text/html". The
+                // charset parameter is read through CharacterSet below.
+                content_type = HttpWResp.ContentType.Split(';')[0].Trim();
                 // Charset priority is the encoding stored for the parent page, then the server's
                 // CharacterSet, then utf-8.
                 content_charset = parentEncording;
@@ -151,8 +153,7 @@ namespace CWS
                     contentHtml = "";
                 }
 
-                // Only an exact "text/html" value gets the meta check; a content type with
-                // parameters skips it.
+                // HTML pages get the meta check.
                 if (content_type.Equals("text/html"))
                 {
                     String tempCharset = getCharSetFromContent(contentHtml);

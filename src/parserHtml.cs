@@ -194,8 +194,8 @@ namespace CWS
         }
 
         /// <summary>
-        /// Only exact "text/html" and "text/css" are scanned. A content_type carrying extra
-        /// parameters would match neither case and yield no links.
+        /// Only "text/html" and "text/css" are scanned. content_type holds the media type alone,
+        /// without parameters such as charset.
         /// </summary>
         private void parser_ok(cwsHttp httpReturn)
         {

@@ -20,7 +20,7 @@ namespace CWS.Tests
         public void siteCopiedInItsLayoutWithRelativeLinks()
         {
             Dictionary<string, string[]> pages = new Dictionary<string, string[]>();
-            pages["/site/index.html"] = new string[] { "text/html",
+            pages["/site/index.html"] = new string[] { "text/html; charset=utf-8",
                 "<html><head><link rel=\"stylesheet\" href=\"/site/style.css\"></head><body>"
                 + "<a href=\"/site/docs/page.html\">p</a> <img src=img/logo.gif> <a href='old.html'>o</a>"
                 + " <a href=\"/outside.html\">x</a></body></html>" };
