@@ -103,7 +103,7 @@ namespace CWS
         {
             string url = "";
             cwsHttp httpReturn = new cwsHttp();
-            while (dbAcc.getNextURL(ref url))
+            while (cwsConfig.continueDown_fileCount() && dbAcc.getNextURL(ref url))
             {
                 if (httpReturn.webView(url))
                 {

@@ -52,6 +52,27 @@ namespace CWS.Tests
         }
 
         [Fact]
+        public void parserStopsTakingAddressesAtFileCountLimit()
+        {
+            Dictionary<string, string[]> pages = new Dictionary<string, string[]>();
+            for (int i = 1; i <= 8; i++)
+            {
+                pages["/chain/n" + i + ".html"] = new string[] { "text/html", "<a href=\"n" + (i + 1) + ".html\">next</a>" };
+            }
+            using (testSite site = new testSite(pages))
+            {
+                testSupport.freshRun(site.root + "/chain/n1.html");
+                cwsConfig.fileCount = 5;
+                cwsConfig.cwsFinishUrlCount = 0;
+                dbAcc.addNew(site.root + "/chain/n1.html", "");
+                new parserHtml(Thread.CurrentThread).threadProc();
+
+                Assert.Equal(5, dbAcc.getFinishCount());
+                Assert.Equal(5, site.requested.Count);
+            }
+        }
+
+        [Fact]
         public void linksFoundInAttributesStylesAndBase()
         {
             testSupport.freshRun("http://host/site/index.htm");
