@@ -39,6 +39,7 @@ namespace CWS.Tests
             Directory.CreateDirectory(cwsConfig.rootNav);
         }
 
+        // 单独成方法：若写在 freshRun 中，Mono 编译 freshRun 时就初始化 dbAcc，早于上面设置 dbName
         static void useDb(string db)
         {
             dbAcc.connectionString = "provider=Microsoft.Jet.OLEDB.4.0;data source=" + db;
