@@ -52,6 +52,7 @@ namespace CWS
             parentEncording = dbAcc.getParentEncording(Url);
 
             Boolean flg = false;
+            HttpWebResponse HttpWResp = null;
             try
             {
                 HttpWebRequest c = (HttpWebRequest)WebRequest.Create(Url);
@@ -61,10 +62,8 @@ namespace CWS
                 c.UserAgent = 
                     "Mozilla/6.0 (MSIE 6.0; Windows NT 5.1;)";
                 c.KeepAlive = true;
-                // The cast applies before the multiply, so a wait of 2.5 s gives 2000 ms.
-                c.Timeout = (int)cwsConfig.waitTime.TotalSeconds * 1000;
-
-                HttpWebResponse HttpWResp = null;
+                // The whole wait in milliseconds, so a wait of 2.5 s gives 2500 ms.
+                c.Timeout = (int)cwsConfig.waitTime.TotalMilliseconds;
 
                 try
                 {
@@ -88,7 +87,7 @@ namespace CWS
                 {
                     content_charset = HttpWResp.CharacterSet;
                 }
-                if (content_charset.Equals(""))
+                if (String.IsNullOrEmpty(content_charset))
                 {
                     content_charset = "utf-8";
                 }
@@ -183,6 +182,12 @@ namespace CWS
             catch (Exception e)
             {
             }
+            finally
+            {
+                // Closing the response frees its connection, also when the size check or an
+                // exception ends the call before the reader is closed.
+                if (HttpWResp != null) HttpWResp.Close();
+            }
 
             return flg;
         }
@@ -226,11 +231,11 @@ namespace CWS
                 {
                     #region //binary 파일 쓰기
 
-                    // OpenOrCreate does not truncate, so a longer existing file keeps its old tail
-                    // past the new length.
+                    // Create truncates an existing file, so an older, longer copy leaves no tail.
+                    // An empty body (contentBytes null) gives an empty file.
                     FileStream bw = new FileStream(cwsConfig.rootNav + tempPath + tempFile,
-                        FileMode.OpenOrCreate, FileAccess.Write);
-                    bw.Write(contentBytes, 0, contentBytes.Length);
+                        FileMode.Create, FileAccess.Write);
+                    if (contentBytes != null) bw.Write(contentBytes, 0, contentBytes.Length);
                     bw.Close();
 
                     #endregion

@@ -234,6 +234,9 @@ namespace CWS
             if (cwsConfig.IsValidURL(tURL))
             {
                 this.baseUrl = tURL.Substring(0, tURL.LastIndexOf("/") + 1);
+                // In a bare host address such as "http://host" the last '/' belongs to the scheme,
+                // so the whole address is the base.
+                if (tURL.LastIndexOf("/") < "http://".Length) this.baseUrl = tURL;
                 while(this.baseUrl.EndsWith(@"/"))
                 {
                     this.baseUrl = this.baseUrl.Substring(0, this.baseUrl.Length - 1);
@@ -267,9 +270,10 @@ namespace CWS
                         this.urlList[i].url = this.fileName + this.urlList[i].url;
                     }
 
-                    // Only the http scheme counts as absolute. Anything else, https included, is
-                    // treated as relative to the base.
-                    if (this.urlList[i].url.StartsWith("http://", StringComparison.OrdinalIgnoreCase))
+                    // Links with the http or https scheme are absolute; an https one lies outside
+                    // the http rootURL and is left to IsValidURL to reject.
+                    if (this.urlList[i].url.StartsWith("http://", StringComparison.OrdinalIgnoreCase)
+                        || this.urlList[i].url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
                     {
                         t = this.urlList[i].url;
                     }

@@ -56,10 +56,17 @@ namespace CWS
         {
             string s;
             // The encoding name comes from dbAcc for each file. Writing back with the same name
-            // keeps the characters intact.
-            StreamReader sr = new StreamReader(fileaddress, Encoding.GetEncoding(myEncording));
-            s = sr.ReadToEnd();
-            sr.Close();
+            // keeps the characters intact. A file that is missing or cannot be read gives false.
+            try
+            {
+                StreamReader sr = new StreamReader(fileaddress, Encoding.GetEncoding(myEncording));
+                s = sr.ReadToEnd();
+                sr.Close();
+            }
+            catch
+            {
+                return false;
+            }
             this.txtContent = s;
             return true;
         }
@@ -190,11 +197,12 @@ namespace CWS
                             try
                             {
                                 // Copies the untouched text up to this URL, then the relative
-                                // form, and advances past the URL. If this throws, stelepoint
-                                // stays put, so that text is still copied by a later step or the
-                                // tail append.
-                                this.updatedContent = this.updatedContent + this.txtContent.Substring(this.stelepoint, this.startpoint - this.stelepoint);
-                                this.updatedContent = this.updatedContent + getCorrectUrl();
+                                // form, and advances past the URL. Both are built before
+                                // updatedContent changes, so if either throws nothing is added,
+                                // stelepoint stays put, and that text is copied once by a later
+                                // step or the tail append.
+                                this.updatedContent = this.updatedContent + this.txtContent.Substring(this.stelepoint, this.startpoint - this.stelepoint)
+                                    + getCorrectUrl();
                                 this.stelepoint = this.endpoint + 1;
                             }
                             catch { }

@@ -79,7 +79,7 @@ namespace CWS.Tests
             string html = "<base href=\"http://host/site/b/\"><a href=plain.htm>1</a><a href='single.htm'>2</a>"
                 + "<img src=\"dbl.gif\"><p style=\"background:url(bg.gif)\">3</p><a href=\"?q=1\">4</a>"
                 + "<a href=\"x.htm#frag\">5</a><a href=\"#top\">6</a><a href=\"javascript:go()\">7</a>"
-                + "<a href=\"mailto:a@b.c\">8</a><a href=\"http://other/o.htm\">9</a>";
+                + "<a href=\"mailto:a@b.c\">8</a><a href=\"http://other/o.htm\">9</a><a href=\"https://host/s.htm\">10</a>";
             cwsHttp page = new cwsHttp();
             page.Url = "http://host/site/list.htm";
             page.status = System.Net.HttpStatusCode.OK;
@@ -107,6 +107,16 @@ namespace CWS.Tests
             expected["http://host/site/b/x.htm"] = "x.htm#frag";
             Assert.Equal(expected, found);
             Assert.True(File.Exists(Path.Combine(cwsConfig.rootNav, "list.htm")));
+
+            // 只有主机名的地址（如起始URL http://host）是自己的基址
+            testSupport.freshRun("http://host");
+            page.Url = "http://host";
+            page.contentHtml = "<a href=\"a.htm\">a</a>";
+            dbAcc.addNew(page.Url, "");
+            new parserHtml().doParser(page);
+            links.Clear();
+            Assert.True(dbAcc.getNextUpdateFile(ref source, ref links));
+            Assert.Equal("http://host/a.htm", Assert.Single(links).url);
         }
 
         [Fact]
@@ -129,6 +139,8 @@ namespace CWS.Tests
             Dictionary<string, string[]> pages = new Dictionary<string, string[]>();
             pages["/site/gb.htm"] = new string[] { "text/html",
                 "<meta http-equiv=\"Content-Type\" content=\"text/html; charset=gb2312\">中文", "gb2312" };
+            pages["/site/big.bin"] = new string[] { "application/octet-stream", new string('0', 1024 * 1024 + 1) };
+            pages["/site/logo.gif"] = new string[] { "image/gif", "GIF89a" };
             using (testSite site = new testSite(pages))
             {
                 testSupport.freshRun(site.root + "/site/gb.htm");
@@ -136,6 +148,19 @@ namespace CWS.Tests
                 Assert.Equal("gb2312", h.content_charset);
                 Assert.EndsWith("中文", h.contentHtml);
                 Assert.False(h.webView(site.root + "/site/none.htm"));
+
+                // 超过大小限制的回应也被关闭，之后的请求不必等待连接
+                cwsConfig.fileSize = 1;
+                cwsConfig.waitTime = new System.TimeSpan(0, 0, 5);
+                Assert.False(h.webView(site.root + "/site/big.bin"));
+                Assert.False(h.webView(site.root + "/site/big.bin"));
+                Assert.True(h.webView(site.root + "/site/logo.gif"));
+
+                // 再次保存时，旧的、更长的同名文件被整个替换
+                dbAcc.addNew(h.Url, "");
+                File.WriteAllText(Path.Combine(cwsConfig.rootNav, "logo.gif"), "GIF89a and an older tail");
+                Assert.True(h.savetoDisc());
+                Assert.Equal("GIF89a", read("logo.gif"));
             }
         }
 
@@ -157,6 +182,13 @@ namespace CWS.Tests
                 dbAcc.AddNewUpdatefile(source, t, html.Length, html.Length + t.Length - 1);
                 html.Append(t + "\">x</a>");
             }
+            // 记录的位置超出文件（页面已变短）：该处不改，内容也不重复
+            dbAcc.AddNewUpdatefile(source, targets[0], html.Length - 2, html.Length + 20);
+            // 已记录但磁盘上不存在的页面被跳过，其余照常更新
+            dbAcc.addNew("http://host/site/gone.htm", "");
+            dbAcc.setFileInfo("http://host/site/gone.htm", "gone.htm");
+            dbAcc.finishRes("http://host/site/gone.htm");
+            dbAcc.AddNewUpdatefile("http://host/site/gone.htm", targets[1], 0, 10);
             Directory.CreateDirectory(Path.Combine(cwsConfig.rootNav, "a", "b"));
             File.WriteAllText(Path.Combine(cwsConfig.rootNav, "a", "b", "s.htm"), html.ToString());
 

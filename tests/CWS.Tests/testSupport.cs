@@ -96,7 +96,10 @@ namespace CWS.Tests
                 {
                     c.Response.ContentType = page[0];
                     byte[] body = Encoding.GetEncoding(page.Length > 2 ? page[2] : "utf-8").GetBytes(page[1]);
-                    c.Response.OutputStream.Write(body, 0, body.Length);
+                    c.Response.ContentLength64 = body.Length;
+                    // 客户端不读完就关闭时，写入失败
+                    try { c.Response.OutputStream.Write(body, 0, body.Length); }
+                    catch (Exception) { }
                 }
                 c.Response.Close();
             }
