@@ -65,8 +65,10 @@ namespace CWS
         private void frmDownLoad_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Setting runState to end before exiting lets the crawl and update loops, which test
-            // for run, stop at their next check.
+            // for run, stop at their next check. A crawl thread suspended by pause is resumed, so
+            // it reaches that check too and does not hold the process open.
             cwsConfig.runState = cwsRunState.end;
+            if ((pV.ThreadState & ThreadState.Suspended) != 0) pV.Resume();
             Application.Exit();
         }
 
@@ -252,8 +254,8 @@ namespace CWS
             if (pause)
             {
                 // The crawl thread is suspended first so it cannot start new parser threads while
-                // the running ones are aborted below.
-                pV.Suspend();
+                // the running ones are aborted below. Once it has ended there is nothing to suspend.
+                if (pV.IsAlive) pV.Suspend();
                 cwsConfig.runState = cwsRunState.pause;
                 // Parser threads are aborted on pause rather than suspended; the crawl loop starts
                 // fresh ones after resume.
@@ -268,8 +270,9 @@ namespace CWS
                 // The thread counts may have been changed in the run parameters while paused.
                 myPasserVessel.reInitThreadArray("parserArray,updatefileArray");
                 // runState must be run before resuming, or the crawl loop's condition would fail
-                // at once and end the download.
-                pV.Resume();
+                // at once and end the download. A crawl thread that had ended before the pause was
+                // not suspended, so it is not resumed.
+                if (pV.IsAlive) pV.Resume();
             }
 
         }
