@@ -114,16 +114,15 @@ namespace CWS
                     // The template database next to the executable is copied; overwrite is true in
                     // case two runs get the same name within one second.
                     FileSystem.CopyFile(fDir  + "\\#db.mdb", fDir + "\\" + fName, true);
+                    // Set only after the copy exists; a failed copy leaves dbName empty.
+                    dbName = fDir + "\\" + fName;
                    }
                 catch
                 {
                     MessageBox.Show("文件复制失败");
-                    // Application.Exit does not stop this method, so dbName is still set to the
-                    // path that failed to copy.
                     Application.Exit();
                 }
         
-                dbName = fDir + "\\" + fName;
             }
             
             return dbName;
@@ -186,8 +185,8 @@ namespace CWS
         {
             if (fileSize == -1) return true;
             // fileSize is in megabytes, while s is in bytes. A limit of 2 allows up to 2,097,152
-            // bytes. The multiplication is done in int, so limits of 2048 MB or more overflow.
-            if (s > fileSize * 1024 * 1024) return false;
+            // bytes. The multiplication is done in long, so limits of 2048 MB or more do not overflow.
+            if (s > (long)fileSize * 1024 * 1024) return false;
             return true;
         }
 

@@ -85,8 +85,8 @@ namespace CWS
                 // Value must still lie between 0 and the new Maximum, or the setter throws.
                 this.prgBarUrl.Maximum = MaxVal;
                 this.prgBarUrl.Value = nowVal;
+                this.Update();
             }
-            this.Update();
         }
 
         #region Button事件响应
