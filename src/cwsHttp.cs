@@ -69,14 +69,14 @@ namespace CWS
                 {
                     HttpWResp = (HttpWebResponse)c.GetResponse();
                 }
-                catch (System.Net.WebException ew)
+                catch (System.Net.WebException)
                 {
                     dbAcc.seturlViewFailure(Url);
 
                     return false;
                 }
 
-                status = (HttpStatusCode)(HttpWResp.StatusCode);
+                status = HttpWResp.StatusCode;
                 // Only the media type is kept: "text/html; charset=utf-8" becomes "text/html". The
                 // charset parameter is read through CharacterSet below.
                 content_type = HttpWResp.ContentType.Split(';')[0].Trim();
@@ -165,7 +165,7 @@ namespace CWS
                             contentHtml = Encoding.GetEncoding(tempCharset).GetString(contentBytes);
                             content_charset = tempCharset;
                         }
-                        catch (ArgumentException ea)
+                        catch (ArgumentException)
                         {
                         }
                     }
@@ -179,7 +179,7 @@ namespace CWS
 
                 flg = true;
             }
-            catch (Exception e)
+            catch (Exception)
             {
             }
             finally
@@ -277,7 +277,7 @@ namespace CWS
                         di.Create();
                     }
                 }
-                catch (NotSupportedException e1)
+                catch (NotSupportedException)
                 {
                     dbAcc.seturlViewFailure(Url);
                     return false;
@@ -322,11 +322,11 @@ namespace CWS
 
             if (!IsValidExt(fileExt))
             {
-                String motherExt = getDefaultExt();
+                String defaultExt = getDefaultExt();
 
-                if (!motherExt.Equals(""))
+                if (!defaultExt.Equals(""))
                 {
-                    tempStr = tempStr + "." + motherExt;
+                    tempStr = tempStr + "." + defaultExt;
                 }
             }
 
@@ -372,18 +372,18 @@ namespace CWS
         /// </summary>
         public String getDefaultExt()
         {
-            String motherExt = "";
+            String defaultExt = "";
 
             for (int i = 0; i < Mime_fileExt_List.mList.Length; i++)
             {
                 if (content_type.StartsWith(Mime_fileExt_List.mList[i].Mime, StringComparison.OrdinalIgnoreCase))
                 {
-                    motherExt = Mime_fileExt_List.mList[i].defaultExt;
+                    defaultExt = Mime_fileExt_List.mList[i].defaultExt;
                     break;
                 }
             }
 
-            return motherExt;
+            return defaultExt;
         }
 
         /// <summary>
@@ -395,13 +395,13 @@ namespace CWS
         {
             String returnStr = "";
 
-            Regex rgx_nonT = new Regex(@"<meta[^<>]*charset[^<>]*>", RegexOptions.IgnoreCase);
-            Match match_nonT = rgx_nonT.Match(html);
-            if (match_nonT.Success)
+            Regex rgx_meta = new Regex(@"<meta[^<>]*charset[^<>]*>", RegexOptions.IgnoreCase);
+            Match match_meta = rgx_meta.Match(html);
+            if (match_meta.Success)
             {
-                int startPoint = match_nonT.Value.IndexOf("charset", StringComparison.OrdinalIgnoreCase)
+                int startPoint = match_meta.Value.IndexOf("charset", StringComparison.OrdinalIgnoreCase)
                     + "charset".Length;
-                returnStr = match_nonT.Value.Substring(startPoint, match_nonT.Value.IndexOf(">", startPoint) - startPoint);
+                returnStr = match_meta.Value.Substring(startPoint, match_meta.Value.IndexOf(">", startPoint) - startPoint);
                 returnStr = returnStr.TrimStart('=', ' ', '"', '\'');
 
                 // A quoted value ends at the first quote of either kind; an unquoted one ends at
