@@ -35,7 +35,7 @@ namespace CWS
                     // The summary is rebuilt each time the page is shown, so it reflects what
                     // loadProjXML last loaded into cwsConfig. The current colour is saved so that
                     // only the values appear in red.
-                    Color cc = rtbInfoList.SelectionColor; //保存前色
+                    Color colorStore = rtbInfoList.SelectionColor; //保存前色
 
                     rtbInfoList.Clear();
                     rtbInfoList.AppendText("基本信息：\n");
@@ -44,7 +44,7 @@ namespace CWS
                     rtbInfoList.AppendText("　　所有下载到的文件将被存储到：");
                     rtbInfoList.SelectionColor = Color.Red; //下面变色
                     rtbInfoList.AppendText(cwsConfig.rootNav);
-                    rtbInfoList.SelectionColor = cc; //恢复前色
+                    rtbInfoList.SelectionColor = colorStore; //恢复前色
                     rtbInfoList.AppendText("\n");
                     // The save path is listed only when autosave is on and a project file name is
                     // set.
@@ -53,7 +53,7 @@ namespace CWS
                         rtbInfoList.AppendText("　　参数信息将自动保存到：");
                         rtbInfoList.SelectionColor = Color.Red; //下面变色
                         rtbInfoList.AppendText(cwsConfig.strProjFile);
-                        rtbInfoList.SelectionColor = cc; //恢复前色
+                        rtbInfoList.SelectionColor = colorStore; //恢复前色
                         rtbInfoList.AppendText("\n");
                     }
                     // -1 means no limit, so the line appears only when a limit exists. The depth
@@ -63,7 +63,7 @@ namespace CWS
                         rtbInfoList.AppendText("　　下载到：");
                         rtbInfoList.SelectionColor = Color.Red; //下面变色
                         rtbInfoList.AppendText(cwsConfig.fileCount.ToString());
-                        rtbInfoList.SelectionColor = cc; //恢复前色
+                        rtbInfoList.SelectionColor = colorStore; //恢复前色
                         rtbInfoList.AppendText("个文件后将自动停止下载\n");
                     }
                     if (cwsConfig.pathDeap != -1)
@@ -71,7 +71,7 @@ namespace CWS
                         rtbInfoList.AppendText("　　目录深度大于：");
                         rtbInfoList.SelectionColor = Color.Red; //下面变色
                         rtbInfoList.AppendText(cwsConfig.pathDeap.ToString());
-                        rtbInfoList.SelectionColor = cc; //恢复前色
+                        rtbInfoList.SelectionColor = colorStore; //恢复前色
                         rtbInfoList.AppendText("的文件将自动丢弃\n");
                     }
                     if (cwsConfig.fileSize != -1)
@@ -79,7 +79,7 @@ namespace CWS
                         rtbInfoList.AppendText("　　文件大小大于：");
                         rtbInfoList.SelectionColor = Color.Red; //下面变色
                         rtbInfoList.AppendText(cwsConfig.fileSize.ToString());
-                        rtbInfoList.SelectionColor = cc; //恢复前色
+                        rtbInfoList.SelectionColor = colorStore; //恢复前色
                         // fileSize is shown in megabytes, for example 5 is shown as "5M".
                         rtbInfoList.AppendText("M的文件将自动丢弃\n");
                     }
@@ -89,7 +89,7 @@ namespace CWS
                         rtbInfoList.AppendText("　　数据库：");
                         rtbInfoList.SelectionColor = Color.Red; //下面变色
                         rtbInfoList.AppendText(cwsConfig.dbName);
-                        rtbInfoList.SelectionColor = cc; //恢复前色
+                        rtbInfoList.SelectionColor = colorStore; //恢复前色
                         rtbInfoList.AppendText("\n");
                     }
 
@@ -164,12 +164,12 @@ namespace CWS
         {
             // The embedding panel must sit directly on a panel of frmMain, which sits on frmMain
             // itself. Any other host makes this cast throw.
-            frmMain temp = (frmMain)this.mainPanel.Parent.Parent;
-            temp.Visible = false;
-            temp.frm_DownLoad.Show();
+            frmMain frm_Main = (frmMain)this.mainPanel.Parent.Parent;
+            frm_Main.Visible = false;
+            frm_Main.frm_DownLoad.Show();
             // frmMain is disposed only after the download form is shown. The process keeps running
             // because Application.Run has no main form.
-            temp.Dispose();
+            frm_Main.Dispose();
         }
 
         #endregion

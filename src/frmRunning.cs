@@ -76,8 +76,8 @@ namespace CWS
             // re-posted with BeginInvoke, which returns without waiting for the bar to change.
             if (prgBarUrl.InvokeRequired)
             {//使用委托机制
-                myInvoker fff = new myInvoker(reflushProgressBar);
-                this.BeginInvoke(fff, new object[] { MaxVal, nowVal });
+                myInvoker invoker = new myInvoker(reflushProgressBar);
+                this.BeginInvoke(invoker, new object[] { MaxVal, nowVal });
             }
             else
             {

@@ -170,7 +170,7 @@ namespace CWS
 
             if (objFolderDialog.DisplayDialog() == DialogResult.OK)
             {
-                txtPath.Text = objFolderDialog.Path.ToString();
+                txtPath.Text = objFolderDialog.Path;
             }
         }
         private void btnPrv2_Click(object sender, EventArgs e)
