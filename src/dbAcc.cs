@@ -298,7 +298,7 @@ namespace CWS
                     connection.Open();
                     //select the next URL
                     adapter = new OleDbDataAdapter("SELECT top 1 * FROM dbURL where status=" + cwsConfig.URL_IS_NOT_PARSER, connection);
-                    OleDbCommandBuilder cmdBuilder2 = new OleDbCommandBuilder(adapter);
+                    OleDbCommandBuilder cmdBuilder = new OleDbCommandBuilder(adapter);
                     ds = new DataSet();
                     adapter.Fill(ds, "dbURL");
                     //set the URL status to parsered
@@ -385,7 +385,7 @@ namespace CWS
                     connection.Open();
                     adapter = new OleDbDataAdapter("SELECT * FROM dbURL where url=?", connection);
                     adapter.SelectCommand.Parameters.AddWithValue("@url", url);
-                    OleDbCommandBuilder cmdBuilder2 = new OleDbCommandBuilder(adapter);
+                    OleDbCommandBuilder cmdBuilder = new OleDbCommandBuilder(adapter);
                     ds = new DataSet();
                     adapter.Fill(ds, "dbURL");
                     size = ds.Tables["dbURL"].Rows.Count;
@@ -517,7 +517,7 @@ namespace CWS
                     connection.Open();
                     adapter = new OleDbDataAdapter("SELECT * FROM dbURL where url=?", connection);
                     adapter.SelectCommand.Parameters.AddWithValue("@url", url);
-                    OleDbCommandBuilder cmdBuilder2 = new OleDbCommandBuilder(adapter);
+                    OleDbCommandBuilder cmdBuilder = new OleDbCommandBuilder(adapter);
                     ds = new DataSet();
                     adapter.Fill(ds, "dbURL");
                     if (ds.Tables["dbURL"].Rows.Count > 0)
@@ -712,7 +712,7 @@ namespace CWS
                     // conversion, which has the same overflow limit of 32767 seconds.
                     adapter = new OleDbDataAdapter("SELECT * FROM updatefiles where status="
                         + cwsConfig.UPDATING + " and datediff(\"s\",startTime,now)>" + Convert.ToInt16(cwsConfig.updateTime.TotalSeconds), connection);
-                    OleDbCommandBuilder cmdBuilder2 = new OleDbCommandBuilder(adapter);
+                    OleDbCommandBuilder cmdBuilder = new OleDbCommandBuilder(adapter);
                     ds = new DataSet();
                     adapter.Fill(ds, "updatefiles");
                     int size = ds.Tables["updatefiles"].Rows.Count;
@@ -765,7 +765,7 @@ namespace CWS
                     // failed for the same source are claimed again as well.
                     adapter = new OleDbDataAdapter("select * from updatefiles where sourceUrl = (select top 1 sourceUrl from updatefiles where status="
                         + cwsConfig.NOT_UPDATED + ")", connection);
-                    OleDbCommandBuilder cmdBuilder2 = new OleDbCommandBuilder(adapter);
+                    OleDbCommandBuilder cmdBuilder = new OleDbCommandBuilder(adapter);
                     ds = new DataSet();
                     adapter.Fill(ds, "updatefiles");
                     size = ds.Tables["updatefiles"].Rows.Count;

@@ -182,9 +182,9 @@ namespace CWS
                 return;
             
             // The parser is given the calling (crawl) thread.
-            parserHtml aParsrer = new parserHtml(Thread.CurrentThread);
+            parserHtml aParser = new parserHtml(Thread.CurrentThread);
             parserArray[threadIdx] =
-                new Thread(aParsrer.threadProc);
+                new Thread(aParser.threadProc);
 
             parserArray[threadIdx].Name = "parserThread__" + threadIdx.ToString();
             parserArray[threadIdx].IsBackground = true;

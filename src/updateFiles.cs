@@ -118,7 +118,6 @@ namespace CWS
         //构造相对路径
         private string getCorrectUrl()
         {
-            string representUrl = "";
             // endpoint is inclusive, hence the +1 in the length.
             string oldUrl = this.txtContent.Substring(this.startpoint, this.endpoint - this.startpoint + 1);
 
@@ -156,9 +155,7 @@ namespace CWS
             }
             partNav = partNav + partPath2.Replace("\\", "/");
 
-            representUrl = partNav + this.targFileName + bookmark;
-
-            return representUrl;
+            return partNav + this.targFileName + bookmark;
         }
         
         public void procUpdate()
