@@ -12,18 +12,18 @@ namespace CWS
         frmRunning frm_Running = new frmRunning();
         Point panelPoint;
         Size panelSize;
-        parserVessel myPasserVessel;
+        parserVessel myParserVessel;
         Thread pV;
 
         public frmDownLoad()
         {
             InitializeComponent();
             
-            myPasserVessel = new parserVessel();
+            myParserVessel = new parserVessel();
             // Building the crawl thread here but starting it only in Load ensures
             // cwsConfig.frm_DownLoad is set and the start URL is queued before threadProc reads
             // them.
-            pV = new Thread(myPasserVessel.threadProc);
+            pV = new Thread(myParserVessel.threadProc);
             pV.Name = "pool_parserThreads";
             // Background threads end with the program when the form is closed.
             pV.IsBackground = true;
@@ -85,7 +85,7 @@ namespace CWS
 
             // The thread counts may have been set after this form was built (run parameters or a
             // loaded project), so the arrays are rebuilt from the current settings.
-            myPasserVessel.reInitThreadArray("parserArray,updatefileArray");
+            myParserVessel.reInitThreadArray("parserArray,updatefileArray");
             pV.Start();
         }
 
@@ -259,7 +259,7 @@ namespace CWS
                 cwsConfig.runState = cwsRunState.pause;
                 // Parser threads are aborted on pause rather than suspended; the crawl loop starts
                 // fresh ones after resume.
-                myPasserVessel.killParserThread();
+                myParserVessel.killParserThread();
             }
             else
             {
@@ -268,7 +268,7 @@ namespace CWS
                 frm_Running.reloadPane(ref mainPanel, panelPoint, panelSize);
                 cwsConfig.runState = cwsRunState.run;
                 // The thread counts may have been changed in the run parameters while paused.
-                myPasserVessel.reInitThreadArray("parserArray,updatefileArray");
+                myParserVessel.reInitThreadArray("parserArray,updatefileArray");
                 // runState must be run before resuming, or the crawl loop's condition would fail
                 // at once and end the download. A crawl thread that had ended before the pause was
                 // not suspended, so it is not resumed.

@@ -58,7 +58,7 @@ namespace CWS
                     // reset by the timeout check still get picked up.
                     if (runCount == 0 || ((runCount < parserArray.Length)&&(dbAcc.getLeftCount() > 0)))
                     {                  
-                        newTreadbyID(getIdelThreadIdx());
+                        newThreadbyID(getIdelThreadIdx());
                         Thread.Sleep(new TimeSpan(0, 0, 10));//10秒后再次检测解析进程是否已全部完成
                     }else
                     {
@@ -170,13 +170,13 @@ namespace CWS
                     break;
                 }
             }
-            // If every slot is busy, this returns parserArray.Length, which newTreadbyID rejects.
+            // If every slot is busy, this returns parserArray.Length, which newThreadbyID rejects.
             return threadIdx;
         }
         /// <summary>
         /// 在指定线程数处创建线程运行解析函数
         /// </summary>
-        private void newTreadbyID(int threadIdx)
+        private void newThreadbyID(int threadIdx)
         {
             if (threadIdx < 0 || threadIdx >= parserArray.Length)
                 return;
